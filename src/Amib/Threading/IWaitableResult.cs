@@ -1,0 +1,8 @@
+namespace Amib.Threading
+{
+	public interface IWaitableResult
+	{
+		IWorkItemResult GetWorkItemResult();
+		IWorkItemResult<TResult> GetWorkItemResultT<TResult>();
+	}
+}

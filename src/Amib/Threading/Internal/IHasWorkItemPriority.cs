@@ -1,0 +1,7 @@
+namespace Amib.Threading.Internal
+{
+	public interface IHasWorkItemPriority
+	{
+		WorkItemPriority WorkItemPriority { get; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace Amib.Threading.Internal
+{
+    internal interface IInternalWaitableResult
+    {
+        IWorkItemResult GetWorkItemResult();
+    }
+}
