@@ -55,6 +55,7 @@ namespace mineto
                 Stream responseStream = (request.GetResponse() as HttpWebResponse).GetResponseStream();
                 StreamReader streamReader = new StreamReader(responseStream);
                 args.Result = streamReader.ReadToEnd();
+                streamReader.Close();
             } catch (WebException) {
                 args.Result = null;
             }

@@ -2,7 +2,6 @@
 using System;
 namespace mineto
 {
-	using Server = mineto.Server;
 	using System;
 	using System.Collections.Generic;
 	using System.Drawing;
@@ -359,6 +358,7 @@ namespace mineto
 		}
 		updateTableList();
 		tabHome.SetTabIndexChangedListener(onTabIndexChanged);
+		ping.UpdatePingList(Server.GetInstance().GetListByIndex(tabHome.currentIndex));
 		ping.Resume();
 		isRefreshing = Server.GetInstance().SyncConfig(onConfigSynced, false);
 		if (isRefreshing)

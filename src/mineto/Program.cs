@@ -14,6 +14,7 @@ namespace mineto {
 
         [STAThread]
         static void Main(){
+            Costura.AssemblyLoader.Attach();
 
             // The cache directory is created before anything else; the call does nothing if the
             // directory already exists.

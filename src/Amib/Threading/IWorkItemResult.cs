@@ -3,6 +3,10 @@ using System.Threading;
 
 namespace Amib.Threading
 {
+	public interface IWorkItemResult : IWorkItemResult<object>
+	{
+	}
+
 	public interface IWorkItemResult<TResult> : IWaitableResult
 	{ 
 		TResult GetResult();
