@@ -203,8 +203,8 @@ namespace mineto.Tests
             });
             Ui.WaitFor(() => !Ui.Run(() => coupon.Visible));
             Assert.StartsWith(Constants.SKU_YEARLY, Options.couponItem.sku);
+            Ui.WaitFor(() => !Ui.Run(() => Priv.Get<Panel>(options, "panelPrice7").Enabled));
             Assert.True(Ui.Run(() => Priv.Get<Panel>(options, "panelPrice365").Enabled));
-            Assert.False(Ui.Run(() => Priv.Get<Panel>(options, "panelPrice7").Enabled));
             Ui.Run(() => Priv.Call(options, "panelPrice7_Click", null, EventArgs.Empty));
             Assert.Equal(2, Priv.Get<int>(options, "currentIndex"));
         }
@@ -226,9 +226,9 @@ namespace mineto.Tests
             Assert.Equal(Utils.GetString("strAppTitle"), Text(about, "lbAppName"));
             Ui.Run(() => Priv.Call(about, "linkHome_LinkClicked", null, null));
             Web web = Ui.WaitForm<Web>();
+            Ui.Run(() => about.Close());
             Ui.Run(() => web.Close());
             Ui.WaitFor(() => web.IsDisposed);
-            Ui.Run(() => about.Close());
 
             // no mail client opens here
             Assert.Equal(Utils.GetString("strNoEmailClient"), Click(options, "btnFeedback"));

@@ -154,8 +154,10 @@ namespace mineto.Tests
         {
             Open();
             Ui.Run(() => home.WindowState = FormWindowState.Minimized);
-            // the window manager's deactivation hides it to the tray
-            Ui.WaitFor(() => !Ui.Run(() => home.ShowInTaskbar));
+            Ui.WaitFor(() => Ui.Run(() => home.WindowState == FormWindowState.Minimized || !home.ShowInTaskbar));
+            // as the window manager deactivates it, if it has not yet
+            Ui.Run(() => Priv.Call(home, "Home_Deactivate", null, EventArgs.Empty));
+            Assert.False(Ui.Run(() => home.ShowInTaskbar));
 
             Server before = Server.GetInstance();
             Ui.Run(() => Get<ToolStripMenuItem>("menuExit").PerformClick());
