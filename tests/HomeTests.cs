@@ -75,6 +75,7 @@ namespace mineto.Tests
         [Fact]
         public void RowsShowTheTimedDelaysAndPingPausesWhenMinimised()
         {
+            Config.GetInstance().SetConfig("ping_jp", -1L, false);
             Open();
             // Tokyo listens on the stand-in (shown with its extra score of 40); Frankfurt's port is closed
             Ui.WaitFor(() => Row(1, 2) == "40");

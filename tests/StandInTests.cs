@@ -30,6 +30,36 @@ namespace mineto.Tests
         }
 
         [Fact]
+        public void BundledListIsUsedBeforeTheFirstSync()
+        {
+            Config.GetInstance().SetConfig(Constants.KEY_SERVER, "", false);
+            Config.GetInstance().SetConfig(Constants.KEY_DNS, "", true);
+            Server server = new Server();
+
+            Assert.NotEmpty(server.homeList);
+            Assert.All(server.udpList, p => Assert.Equal("kcp", p.plugin));
+            Assert.All(server.vipList, p => Assert.True(p.vip > 0));
+            Assert.Empty(server.homeList.Concat(server.udpList).Concat(server.vipList).Where(p => p.excludeMcc?.Length > 0));
+            Assert.Contains(server.homeList, p => p.cdn?.Length > 0 && server.GetHostByProfile(p) == p.cdn);
+            Assert.NotEqual("", Config.GetInstance().GetConfig(Constants.KEY_SERVER, ""));
+        }
+
+        [Fact]
+        public void DelaysAreCompressedAveragedAndScored()
+        {
+            Server server = Server.GetInstance();
+            Profile p = new Profile { country = "test_" + Guid.NewGuid().ToString("N"), extraScore = -200 };
+            Assert.Equal(-1, server.GetDelayByProfile(p));
+            server.SetDelayByProfile(p, 500, false);
+            // a non-VIP 500 ms counts as 200 + 500 / 20
+            Assert.Equal(225, server.GetDelayByProfile(p, true));
+            server.SetDelayByProfile(p, 125, false);
+            Assert.Equal(175, server.GetDelayByProfile(p, true));
+            // a score below zero falls back to the delay
+            Assert.Equal(175, server.GetDelayByProfile(p));
+        }
+
+        [Fact]
         public void FailedSyncsAreCounted()
         {
             Config.GetInstance().SetConfig(Constants.KEY_SYNC_FAILED_COUNT, 1L, false);

@@ -21,4 +21,4 @@ SS_SERVER=$!
 ss-local -s 127.0.0.1 -p 18640 -b 127.0.0.1 -l 2013 -k stand-in -m aes-256-gcm > /dev/null 2>&1 &
 SS_LOCAL=$!
 trap 'kill $SS_SERVER $SS_LOCAL; bash stubs/start.sh stop' EXIT
-xvfb-run -a bash -c 'openbox > /dev/null 2>&1 & dotnet test tests/mineto.Tests.csproj --no-build $TEST_ARGS'
+xvfb-run -a bash -c 'openbox > /dev/null 2>&1 & dotnet test tests/mineto.Tests.csproj --no-build'
