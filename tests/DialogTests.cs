@@ -227,8 +227,8 @@ namespace mineto.Tests
             Ui.Run(() => Priv.Call(about, "linkHome_LinkClicked", null, null));
             Web web = Ui.WaitForm<Web>();
             Ui.Run(() => about.Close());
-            Ui.Run(() => web.Close());
-            Ui.WaitFor(() => web.IsDisposed);
+            // Mono at times leaves a form opened from a modal dialog open on Close
+            Ui.Run(() => web.Dispose());
 
             // no mail client opens here
             Assert.Equal(Utils.GetString("strNoEmailClient"), Click(options, "btnFeedback"));
