@@ -20,12 +20,7 @@ namespace mineto.Tests
 
         public void Dispose()
         {
-            // the innermost dialog first, so that each modal loop ends
-            foreach (Form form in Ui.Run(() => Application.OpenForms.Cast<Form>().Reverse().ToArray()))
-            {
-                Ui.Run(() => form.Close());
-            }
-            Ui.WaitFor(() => Ui.Run(() => Application.OpenForms.Cast<Form>().All(f => !f.Visible)));
+            Ui.CloseAll();
             StandIn.SignOut();
         }
 

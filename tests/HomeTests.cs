@@ -26,10 +26,7 @@ namespace mineto.Tests
 
         public void Dispose()
         {
-            if (home != null && !home.IsDisposed)
-            {
-                Ui.Run(() => home.Close());
-            }
+            Ui.CloseAll();
         }
 
         private Home Open()

@@ -65,15 +65,28 @@ namespace mineto.Tests
         /// </summary>
         public static string Answer(DialogResult result = DialogResult.OK, int seconds = 10)
         {
-            Form box = WaitFor(() => Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")), seconds);
+            Form box = WaitFor(() => Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)), seconds);
             // The box may belong to another thread's loop, as the start's prompt does.
-            return (string)box.Invoke((Func<string>)(() =>
+            string text = (string)box.Invoke((Func<string>)(() =>
             {
-                string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
                 box.DialogResult = result;
                 box.Close();
-                return text;
+                return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
             }));
+            WaitFor(() => !Run(() => Application.OpenForms.Cast<Form>().Contains(box)));
+            return text;
+        }
+
+        /// <summary>
+        /// Closes every open form, the innermost dialog first, so that each modal loop ends.
+        /// </summary>
+        public static void CloseAll()
+        {
+            foreach (Form form in Run(() => Application.OpenForms.Cast<Form>().Reverse().ToArray()))
+            {
+                Run(() => form.Close());
+            }
+            WaitFor(() => Run(() => Application.OpenForms.Cast<Form>().All(f => !f.Visible)));
         }
 
         public static T WaitFor<T>(Func<T> find, int seconds = 10) where T : class
