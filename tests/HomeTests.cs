@@ -15,6 +15,8 @@ namespace mineto.Tests
 
         public HomeTests()
         {
+            // as Program.Main does before anything else
+            System.IO.Directory.CreateDirectory(Server.CACHE_PATH);
             Assert.True(StandIn.Sync());
             Config.GetInstance().SetConfig(Constants.KEY_LAST_TIPS, Config.GetInstance().GetConfig(Constants.KEY_TIPS, ""), false);
             Config.GetInstance().SetConfig(Constants.KEY_SYNC_FAILED_COUNT, 0L, false);
