@@ -20,11 +20,22 @@ namespace mineto
         }
 
         /// <summary>
-        /// Also used by Signup.
+        /// The field checks before any request, also used by Signup: an empty email or other field
+        /// shows strEmptyWarning, a malformed email strNotEmail.
         /// </summary>
-        internal static bool IsEmail(string email)
+        internal static bool CheckFields(string email, params string[] others)
         {
-            return Regex.IsMatch(email, @"^[^@\s]+@[^@\s]+\.[^@\s]+$");
+            if (email.Length == 0 || Array.Exists(others, text => text.Length == 0))
+            {
+                MessageBox.Show(Utils.GetString("strEmptyWarning"));
+                return false;
+            }
+            if (!Regex.IsMatch(email, @"^[^@\s]+@[^@\s]+\.[^@\s]+$"))
+            {
+                MessageBox.Show(Utils.GetString("strNotEmail"));
+                return false;
+            }
+            return true;
         }
 
         private void Signin_Load(object sender, EventArgs e)
@@ -46,14 +57,8 @@ namespace mineto
         private void btnSignin_Click(object sender, EventArgs e)
         {
             string email = tbEmail.Text.Trim();
-            if (email.Length == 0 || tbPassword.Text.Length == 0)
+            if (!CheckFields(email, tbPassword.Text))
             {
-                MessageBox.Show(Utils.GetString("strEmptyWarning"));
-                return;
-            }
-            if (!IsEmail(email))
-            {
-                MessageBox.Show(Utils.GetString("strNotEmail"));
                 return;
             }
             btnSignin.Enabled = false;
@@ -108,14 +113,8 @@ namespace mineto
         private void btnSend_Click(object sender, EventArgs e)
         {
             string email = tbResetEmail.Text.Trim();
-            if (email.Length == 0)
+            if (!CheckFields(email))
             {
-                MessageBox.Show(Utils.GetString("strEmptyWarning"));
-                return;
-            }
-            if (!IsEmail(email))
-            {
-                MessageBox.Show(Utils.GetString("strNotEmail"));
                 return;
             }
             if (Utils.GetTime() - sentTime < 60 * 1000)
@@ -156,14 +155,8 @@ namespace mineto
         private void btnConfirm_Click(object sender, EventArgs e)
         {
             string email = tbResetEmail.Text.Trim();
-            if (email.Length == 0 || tbCode.Text.Trim().Length == 0 || tbNewPassword.Text.Length == 0)
+            if (!CheckFields(email, tbCode.Text.Trim(), tbNewPassword.Text))
             {
-                MessageBox.Show(Utils.GetString("strEmptyWarning"));
-                return;
-            }
-            if (!IsEmail(email))
-            {
-                MessageBox.Show(Utils.GetString("strNotEmail"));
                 return;
             }
             if (sentCode == null || tbCode.Text.Trim() != sentCode || email != sentEmail)

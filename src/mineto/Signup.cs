@@ -23,14 +23,8 @@ namespace mineto
         private void btnSignup_Click(object sender, EventArgs e)
         {
             string email = tbEmail.Text.Trim();
-            if (email.Length == 0 || tbPassword.Text.Length == 0)
+            if (!Signin.CheckFields(email, tbPassword.Text))
             {
-                MessageBox.Show(Utils.GetString("strEmptyWarning"));
-                return;
-            }
-            if (!Signin.IsEmail(email))
-            {
-                MessageBox.Show(Utils.GetString("strNotEmail"));
                 return;
             }
             // The invitation code is optional; 0 means no inviter.
