@@ -72,6 +72,34 @@ namespace mineto.Tests
         }
 
         [Fact]
+        public void WithEmptyListsVipKeepsItsTabAndAutoSelectGoesBackToIdle()
+        {
+            Server.GetInstance().udpList.Clear();
+            Server.GetInstance().homeList.Clear();
+            Config.GetInstance().SetConfig(Constants.KEY_IS_GLOBAL_PROXY, false, false);
+            Config.GetInstance().SetConfig(Constants.KEY_FIRST_CONNECT, true, false);
+            Open();
+            CustomTab tab = Get<CustomTab>("tabHome");
+            Button connect = Get<Button>("btnHomeConnect");
+            Assert.Equal(new[] { Utils.GetString("strHomeTabHome"), Utils.GetString("strHomeTabVip") },
+                Ui.Run(() => tab.Controls.Cast<Control>().Select(c => c.Text).ToArray()));
+
+            Ui.Run(() => ((Button)tab.Controls[1]).PerformClick());
+            Assert.Equal(2, tab.currentIndex);
+            Assert.StartsWith("Los Angeles", Row(1, 1));
+            Ui.Post(() => connect.PerformClick());
+            Assert.Equal(Utils.GetString("strVipWarning"), Ui.Answer());
+            Options options = Ui.WaitForm<Options>();
+            Ui.Run(() => options.Close());
+
+            // no server to pick: the attempt ends idle
+            Ui.Run(() => ((Button)tab.Controls[0]).PerformClick());
+            Ui.Run(() => connect.PerformClick());
+            Ui.WaitFor(() => Ui.Run(() => connect.Text) == Utils.GetString("strHomeConnect"));
+            Assert.True(Server.GetInstance().isIdle);
+        }
+
+        [Fact]
         public void RowsShowTheTimedDelaysAndPingPausesWhenMinimised()
         {
             Config.GetInstance().SetConfig("ping_jp", -1L, false);

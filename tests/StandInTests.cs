@@ -70,6 +70,13 @@ namespace mineto.Tests
             Priv.Call(listener, "onSync", -1, "");
             Assert.False(result);
             Assert.Equal(2L, Config.GetInstance().GetConfig(Constants.KEY_SYNC_FAILED_COUNT, 0L));
+
+            // and when the request fails before it goes out
+            int code = 0;
+            ManualResetEvent done = new ManualResetEvent(false);
+            Ui.Post(() => new AsyncTask("https://", new Dictionary<string, object>(), (c, d) => { code = c; done.Set(); }));
+            Assert.True(done.WaitOne(10000));
+            Assert.Equal(-1, code);
         }
 
         [Fact]

@@ -9,9 +9,9 @@ using System.IO;
 namespace mineto
 {
     /// <summary>
-    /// Runs one POST on a background worker and reports to the listener: -1 when the request fails
-    /// with a WebException, -2 when the reply cannot be read as JSON with a numeric "code",
-    /// otherwise the server code and data.
+    /// Runs one POST on a background worker and reports to the listener: -1 when the request fails,
+    /// -2 when the reply cannot be read as JSON with a numeric "code", otherwise the server code and
+    /// data.
     /// </summary>
     public class AsyncTask {
         private string url;
@@ -52,6 +52,7 @@ namespace mineto
                 // The body is the JSON text, base64-encoded and then sent as ASCII bytes.
                 byte[] b = Encoding.ASCII.GetBytes(Utils.base64.Encode(content));
                 writer.Write(b, 0, b.Length);
+                writer.Close();
                 Stream responseStream = (request.GetResponse() as HttpWebResponse).GetResponseStream();
                 StreamReader streamReader = new StreamReader(responseStream);
                 args.Result = streamReader.ReadToEnd();
@@ -62,7 +63,7 @@ namespace mineto
         }
 
         private void DoCompleted(object o, RunWorkerCompletedEventArgs e) {
-            if(e.Result == null) {
+            if(e.Error != null || e.Result == null) {
                 listener(-1, "");
                 return;
             }
@@ -74,7 +75,7 @@ namespace mineto
                 long code = (long) dict["code"];
                 if(dict.ContainsKey("data")) {
                     // An object or array under "data" arrives as its JSON text.
-                    string data = dict["data"].ToString();
+                    string data = dict["data"]?.ToString();
                     listener((int) code, data);
                 } else {
                     listener((int) code, null);

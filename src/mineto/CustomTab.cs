@@ -18,7 +18,8 @@ namespace mineto
         private TabIndexChangedListener listener;
 
         /// <summary>
-        /// Called on every list refresh; the tabs are rebuilt only when the titles change.
+        /// Called on every list refresh; the tabs are rebuilt only when the titles change. A null
+        /// title gets no tab, and the tabs after it keep their index.
         /// </summary>
         public void SetTabChild(List<string> titles, List<Image> icons)
         {
@@ -32,16 +33,22 @@ namespace mineto
             {
                 Controls[0].Dispose();
             }
-            int width = Width / titles.Count;
+            int width = Width / titles.Count(t => t != null);
+            int left = 0;
             for (int i = 0; i < titles.Count; i++)
             {
+                if (titles[i] == null)
+                {
+                    continue;
+                }
                 Button tab = new Button();
                 tab.FlatStyle = FlatStyle.Flat;
                 tab.FlatAppearance.BorderSize = 0;
                 tab.Text = titles[i];
                 tab.Image = icons[i];
                 tab.TextImageRelation = TextImageRelation.ImageBeforeText;
-                tab.Location = new Point(i * width, 0);
+                tab.Location = new Point(left, 0);
+                left += width;
                 tab.Size = new Size(width, Height);
                 tab.Tag = i;
                 tab.Click += onTabClick;

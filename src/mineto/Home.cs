@@ -468,6 +468,12 @@ namespace mineto
 		  tabChild.Add(Utils.GetString("strHomeTabBooster"));
 		  imgList.Add(Properties.Resources.ic_booster);
 		}
+		else
+		{
+		  // no Booster tab, but VIP keeps index 2
+		  tabChild.Add(null);
+		  imgList.Add(null);
+		}
 		if (Server.GetInstance().vipList.Count > 0)
 		{
 		  tabChild.Add(Utils.GetString("strHomeTabVip"));
@@ -545,7 +551,7 @@ namespace mineto
 			{
 			  item.SubItems[2].ForeColor = Color.Green;
 			}
-			else if (ping > 200 && ping < 500)
+			else if (ping >= 200 && ping < 500)
 			{
 			  item.SubItems[2].ForeColor = Color.Blue;
 			}

@@ -28,8 +28,8 @@ namespace mineto {
         }
 
         /// <summary>
-        /// Returns the first gateway of any interface that is up and not loopback, or null if there
-        /// is none.
+        /// Returns the first IPv4 gateway of any interface that is up and not loopback, or null if
+        /// there is none.
         /// </summary>
         public static string GetDefaultGateway() {
             return NetworkInterface.GetAllNetworkInterfaces()
@@ -37,7 +37,7 @@ namespace mineto {
                 .Where(n => n.NetworkInterfaceType != NetworkInterfaceType.Loopback)  
                 .SelectMany(n => n.GetIPProperties()?.GatewayAddresses)  
                 .Select(g => g?.Address)  
-                .Where(a => a != null)
+                .Where(a => a != null && a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
                 .FirstOrDefault()?.ToString(); 
         }
 

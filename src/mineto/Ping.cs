@@ -114,9 +114,9 @@ namespace mineto
                     }
                     else
                     {
-                        // Only the first resolved address is tried; any DNS or connect failure is
-                        // swallowed and no delay is recorded.
-                        endPoint = new IPEndPoint(Dns.GetHostEntry(host).AddressList[0], port);
+                        // Only the first resolved IPv4 address is tried; any DNS or connect failure
+                        // is swallowed and no delay is recorded.
+                        endPoint = new IPEndPoint(Array.Find(Dns.GetHostEntry(host).AddressList, a => a.AddressFamily == AddressFamily.InterNetwork), port);
                     }
 
                     long startTime = Utils.GetTime();

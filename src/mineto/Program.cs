@@ -41,8 +41,10 @@ namespace mineto {
                 Application.Run(new Startup());
             }else{
                 // Relaunches this executable with the RunAs verb to ask for elevation; this copy
-                // then exits without showing any form.
-                Process.Start(new ProcessStartInfo{ FileName = Application.ExecutablePath, Verb = "RunAs" });
+                // then exits without showing any form, also when the user declines the prompt.
+                try{
+                    Process.Start(new ProcessStartInfo{ FileName = Application.ExecutablePath, Verb = "RunAs" });
+                }catch(System.ComponentModel.Win32Exception){}
                 Application.Exit();
             }
 

@@ -125,10 +125,10 @@ namespace mineto
 
         /// <summary>
         /// The result defaults to the first entry, so a list with no usable delay still yields a
-        /// profile.
+        /// profile; an empty list yields null.
         /// </summary>
         public Profile SelectBestProfile(List<Profile> list) {
-            Profile ret = list[0];
+            Profile ret = list?.Count > 0 ? list[0] : null;
             int min = 65535;
 
             // KCP profiles are candidates for VIP users only when the list has more than two

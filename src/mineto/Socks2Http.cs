@@ -52,6 +52,10 @@ namespace mineto
                     {
                         clientHttp = listener.AcceptTcpClient();
                         clientT2S = new TcpClient("127.0.0.1", socksPort);
+                        // A client that sends nothing, or a slow SOCKS server, holds this loop
+                        // for at most TIMEOUT.
+                        clientHttp.ReceiveTimeout = TIMEOUT;
+                        clientT2S.ReceiveTimeout = TIMEOUT;
                         Console.WriteLine("socks2http, active thread=" + pool.ActiveThreads + ", in use thread=" + pool.InUseThreads);
 
                         byte[] buffer = new byte[2048];
@@ -62,7 +66,9 @@ namespace mineto
                         {
                             throw new Exception("http port read failed");
                         }
-                        string bufferString = Encoding.UTF8.GetString(buffer, 0, readCount);
+                        // Latin-1 maps each byte to one char and back, so body bytes pass
+                        // unchanged.
+                        string bufferString = Encoding.GetEncoding("ISO-8859-1").GetString(buffer, 0, readCount);
 
                         // Expects "METHOD URL VERSION"; with no space IndexOf returns -1,
                         // Substring throws, and the catch below closes both sockets.
@@ -71,7 +77,7 @@ namespace mineto
                         remoteUrl = remoteUrl.Substring(0, remoteUrl.IndexOf(' '));
                         // CONNECT targets arrive as "host:443" with no scheme, so a prefix is
                         // added for Uri to parse them.
-                        if (!remoteUrl.StartsWith("http"))
+                        if (!remoteUrl.Contains("://"))
                         {
                             remoteUrl = "http://" + remoteUrl;
                         }
@@ -108,7 +114,7 @@ namespace mineto
                             bufferString = Regex.Replace(bufferString, "Proxy-Authorization: .+\r\n", "");
                             bufferString = Regex.Replace(bufferString, "X-Forwarded-For: .+\r\n", "");
                             bufferString = Regex.Replace(bufferString, "X-Forwarded-Host: .+\r\n", "");
-                            bufferReset = Encoding.UTF8.GetBytes(bufferString);
+                            bufferReset = Encoding.GetEncoding("ISO-8859-1").GetBytes(bufferString);
                         }
 
                         // SOCKS5 greeting: version 5, one method offered, 0x00 meaning no
@@ -117,7 +123,7 @@ namespace mineto
                         clientT2S.GetStream().Write(auth, 0, auth.Length);
                         byte[] authAck = new byte[2];
                         clientT2S.GetStream().Read(authAck, 0, authAck.Length);
-                        if ((authAck[0] != 0x05) && (authAck[1] != 0x00))
+                        if ((authAck[0] != 0x05) || (authAck[1] != 0x00))
                         {
                             throw new Exception("socks5 port connect failed1");
                         }
@@ -152,7 +158,7 @@ namespace mineto
                             buffer[i] = 0xFF;
                         }
                         clientT2S.GetStream().Read(buffer, 0, buffer.Length);
-                        if ((buffer[0] != 0x05) && (buffer[1] != 0x00) && (buffer[2] != 0x00) && (buffer[3] != 0x01))
+                        if ((buffer[0] != 0x05) || (buffer[1] != 0x00) || (buffer[2] != 0x00) || (buffer[3] != 0x01))
                         {
                             throw new Exception("socks5 port connect failed2");
                         }
