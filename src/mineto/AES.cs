@@ -15,14 +15,13 @@ namespace mineto
             try
             {
                 byte[] rgbKey = Convert.FromBase64String(key);
-                byte[] inputBuffer = b;
                 RijndaelManaged managed = new RijndaelManaged
                 {
                     Key = rgbKey,
                     Mode = CipherMode.ECB,
                     Padding = PaddingMode.PKCS7
                 };
-                return managed.CreateEncryptor().TransformFinalBlock(inputBuffer, 0, inputBuffer.Length);
+                return managed.CreateEncryptor().TransformFinalBlock(b, 0, b.Length);
             }
             catch (Exception)
             {
@@ -34,14 +33,13 @@ namespace mineto
             try
             {
                 byte[] rgbKey = Convert.FromBase64String(key);
-                byte[] inputBuffer = b;
                 RijndaelManaged managed = new RijndaelManaged
                 {
                     Key = rgbKey,
                     Mode = CipherMode.ECB,
                     Padding = PaddingMode.PKCS7
                 };
-                return managed.CreateDecryptor().TransformFinalBlock(inputBuffer, 0, inputBuffer.Length);
+                return managed.CreateDecryptor().TransformFinalBlock(b, 0, b.Length);
             }
             catch (Exception)
             {

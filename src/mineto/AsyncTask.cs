@@ -53,7 +53,7 @@ namespace mineto
                 byte[] b = Encoding.ASCII.GetBytes(Utils.base64.Encode(content));
                 writer.Write(b, 0, b.Length);
                 writer.Close();
-                Stream responseStream = (request.GetResponse() as HttpWebResponse).GetResponseStream();
+                Stream responseStream = request.GetResponse().GetResponseStream();
                 StreamReader streamReader = new StreamReader(responseStream);
                 args.Result = streamReader.ReadToEnd();
                 streamReader.Close();

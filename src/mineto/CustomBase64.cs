@@ -77,14 +77,12 @@ namespace mineto
 
         private string ByteToBin(byte x, int pad = 8)
         {
-            string str = Convert.ToString(x, 2).PadLeft(pad, '0');
-            return str;
+            return Convert.ToString(x, 2).PadLeft(pad, '0');
         }
 
         private byte BinToByte(string x)
         {
-            byte b = Convert.ToByte(x, 2);
-            return b;
+            return Convert.ToByte(x, 2);
         }
     }
 }

@@ -1,5 +1,4 @@
 #define BAIDU
-using System;
 namespace mineto
 {
 	using System;
@@ -514,7 +513,7 @@ namespace mineto
 
 		for (int index = 0; index < list.Count; index++)
 		{
-		  item = listHome.Items[(int)(index + 1)];
+		  item = listHome.Items[index + 1];
 		  item.Selected = false;
 		  Profile server = list[index];
 		  string country = server.country;

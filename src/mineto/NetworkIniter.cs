@@ -49,8 +49,7 @@ namespace mineto {
             if (GetAdapterName() != null) {
                 return true;
             }
-            string dirverFolder = Utils.DRIVER_FOLDER;
-            System.Diagnostics.Process process = Exe.Execute(dirverFolder + System.IO.Path.DirectorySeparatorChar + "tapinstall.exe", "install OemVista.inf tap0901", true);
+            System.Diagnostics.Process process = Exe.Execute(Utils.DRIVER_FOLDER + System.IO.Path.DirectorySeparatorChar + "tapinstall.exe", "install OemVista.inf tap0901", true);
 
             try {
                 process.WaitForExit();

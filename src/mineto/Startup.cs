@@ -80,14 +80,14 @@ namespace mineto
         private void DoProgress(object args)
         {
             // if the app is updated, then all the sync data should be clear
-            long lastVersion = Config.GetInstance().GetConfig(Constants.KEY_LAST_VERSION, (long)0);
+            long lastVersion = Config.GetInstance().GetConfig(Constants.KEY_LAST_VERSION, 0L);
             // On first run or after an upgrade, cached sync data is reset; only the last write
             // flushes (true), after the others.
             if (lastVersion == 0 || Utils.GetVersionCode() > lastVersion)
             {
                 Config.GetInstance().SetConfig(Constants.KEY_VI, "", false);
-                Config.GetInstance().SetConfig(Constants.KEY_LAST_SERVER_SYNC, (long)0, false);
-                Config.GetInstance().SetConfig(Constants.KEY_SYNC_FAILED_COUNT, (long)0, false);
+                Config.GetInstance().SetConfig(Constants.KEY_LAST_SERVER_SYNC, 0L, false);
+                Config.GetInstance().SetConfig(Constants.KEY_SYNC_FAILED_COUNT, 0L, false);
                 Config.GetInstance().SetConfig(Constants.KEY_LAST_VERSION, Utils.GetVersionCode(), true);
             }
 

@@ -25,7 +25,7 @@ namespace mineto
                     // can store a send time for it.
                     statEvents[ev] = false;
                 }
-                else if (Utils.GetTime() - Config.GetInstance().GetConfig("_stat_" + ev, (long)0) > Constants.DAY_MILLS)
+                else if (Utils.GetTime() - Config.GetInstance().GetConfig("_stat_" + ev, 0L) > Constants.DAY_MILLS)
                 {
                     statEvents[ev] = true;
                 }

@@ -186,26 +186,19 @@ namespace mineto {
                             Config.GetInstance().SetConfig(Constants.KEY_LAST_USER_SYNC, Utils.GetTime(), true);
                             this.center.user = user;
                         }
-                        UserListener userListener = this.listener;
-                        userListener?.Invoke(0, user);
+                        listener?.Invoke(0, user);
                     }else if (code == 10007){
-                        UserListener userListener = this.listener;
-                        userListener?.Invoke(ERROR_USER_NOT_FOUND, null);
+                        listener?.Invoke(ERROR_USER_NOT_FOUND, null);
                     }else if (code == 10006){
-                        UserListener userListener = this.listener;
-                        userListener?.Invoke(ERROR_USER_EXISTS, null);
+                        listener?.Invoke(ERROR_USER_EXISTS, null);
                     }else if(code == 10010){
-                        UserListener userListener = this.listener;
-                        userListener?.Invoke(ERROR_VCODE_TOO_MUCH, null);
+                        listener?.Invoke(ERROR_VCODE_TOO_MUCH, null);
                     }else if(code == 10012){
-                        UserListener userListener = this.listener;
-                        userListener?.Invoke(ERROR_CHECKED_IN, null);
+                        listener?.Invoke(ERROR_CHECKED_IN, null);
                     }else if (code == 10013){
-                        UserListener userListener = this.listener;
-                        userListener?.Invoke(ERROR_INVITE_CODE, null);
+                        listener?.Invoke(ERROR_INVITE_CODE, null);
                     }else if (code == 10014){
-                        UserListener userListener = this.listener;
-                        userListener?.Invoke(ERROR_MULTIPLE_REGISTER, null);
+                        listener?.Invoke(ERROR_MULTIPLE_REGISTER, null);
                     }else{
                         // Codes not listed above go to the catch below and are reported negated.
                         throw new Exception("Unknown code: " + code);
@@ -214,11 +207,9 @@ namespace mineto {
                     // Negative codes pass through unchanged and all others are negated, so callers
                     // always see a negative error; for example, 10099 becomes -10099.
                     if(code < 0){
-                        UserListener userListener = this.listener;
-                        userListener?.Invoke(code, null);
+                        listener?.Invoke(code, null);
                     } else {
-                        UserListener userListener = this.listener;
-                        userListener?.Invoke(-code, null);
+                        listener?.Invoke(-code, null);
                     }
                 }
             }
