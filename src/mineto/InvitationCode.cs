@@ -6,7 +6,7 @@ namespace mineto
     class InvitationCode
     {
         private static int length = 6;
-        private static int SLAT = 1324658;
+        private static int SALT = 1324658;
         private static string CHAR_TABLE = "tRUKgDHlw8CxGd0LV7jXFs2kWqrp1c4YIJNvnb6aiP9EMAzQmheZuy5BfS3T";
         private static int TABLE_LENGTH = CHAR_TABLE.Length;
         private static int PRIME1 = 7;
@@ -14,7 +14,7 @@ namespace mineto
 
         public static string Encode(int id) {
             // Salt and multiply first so small ids still spread over all six digits.
-            int init = id * PRIME1 + SLAT;
+            int init = id * PRIME1 + SALT;
             int[] result = new int[length];
             result[0] = init;
             for(int i = 0; i < length - 1; i++) {
@@ -70,7 +70,7 @@ namespace mineto
                     sum *= TABLE_LENGTH;
                 }
             }
-            return (sum - SLAT) / PRIME1;
+            return (sum - SALT) / PRIME1;
         }
 
         private static int findIndex(char c) {

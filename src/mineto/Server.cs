@@ -502,7 +502,7 @@ namespace mineto
 
                 // Waits until the helper listens on 2013 or exits. Only then can the config file
                 // be deleted.
-                while (!IsProgressStarted() && !process.HasExited)
+                while (!IsProcessStarted() && !process.HasExited)
                 {
                     Thread.Sleep(10);
                 }
@@ -547,7 +547,7 @@ namespace mineto
         /// 2013 is the SOCKS port the helper listens on, and the same one given to Socks2Http and
         /// the tunnel.
         /// </summary>
-        private bool IsProgressStarted()
+        private bool IsProcessStarted()
         {
             IPGlobalProperties ipProperties = IPGlobalProperties.GetIPGlobalProperties();
             IPEndPoint[] endPoints = ipProperties.GetActiveTcpListeners();

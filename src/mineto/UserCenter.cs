@@ -109,7 +109,7 @@ namespace mineto {
         public void Logout(UserListener listener){
             // ERROR_USER_NOT_FOUND also counts as success, so local account data is cleared and
             // the caller gets 0 with a null user.
-            UserListener lister0 = new UserListener((code, user) => {
+            UserListener logoutListener = new UserListener((code, user) => {
                 if(code == 0 || code == ERROR_USER_NOT_FOUND){
                     code = 0;
                     Config.GetInstance().SetConfig(Constants.KEY_USER, "", false);
@@ -121,7 +121,7 @@ namespace mineto {
 
             SendRequest("logout", new Dictionary<string, object>(){
                 {"id", this.user.id}
-            }, new Listener(new InternalListener(this, lister0).onResponse));
+            }, new Listener(new InternalListener(this, logoutListener).onResponse));
         }
 
         public void Checkin(UserListener listener){
